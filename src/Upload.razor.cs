@@ -38,7 +38,7 @@ namespace Alnolin.DMS.Components
 
     private async Task OnInputFilesChange(InputFileChangeEventArgs e)
     {
-        foreach (var file in e.GetMultipleFiles(maximumFileCount: 10))
+        foreach (var file in e.GetMultipleFiles(maximumFileCount: e.FileCount))
         {
             await UploadFile(file);
         }
@@ -55,11 +55,14 @@ namespace Alnolin.DMS.Components
         }
     }
 
+    // Kestrels Standardgrenze für einen Request-Body
+    private const long maxFileSize = 30000000;
+
     private async Task UploadFile(IBrowserFile file)
     {
         try
         {
-            using var stream = file.OpenReadStream(long.MaxValue);
+            using var stream = file.OpenReadStream(maxFileSize);
             var e = new Fib4.Shared.FileUploadData()
             {
                 Content = new byte[file.Size],

@@ -114,6 +114,17 @@ public class ComponentTests : BunitContext
         Assert.Equal(new[] { "a.txt", "b.bin" }, received.Select(f => f.Name));
         Assert.Equal("Hallo"u8.ToArray(), received[0].Content);
         Assert.Equal(new byte[] { 1, 2, 3 }, received[1].Content);
+
+        received.Clear();
+        cut.FindComponent<InputFile>().UploadFiles(Enumerable.Range(1, 11)
+            .Select(i => InputFileContent.CreateFromText("x", $"{i}.txt")).ToArray());
+        cut.WaitForAssertion(() => Assert.Equal(11, received.Count));
+
+        received.Clear();
+        cut.FindComponent<InputFile>().UploadFiles(
+            InputFileContent.CreateFromBinary(new byte[30000001], "gross.bin"),
+            InputFileContent.CreateFromText("Hallo", "a.txt"));
+        cut.WaitForAssertion(() => Assert.Equal("a.txt", Assert.Single(received).Name));
     }
 
     [Fact]
