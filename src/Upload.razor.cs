@@ -55,7 +55,7 @@ namespace Alnolin.DMS.Components
         }
     }
 
-    // Kestrels Standardgrenze für einen Request-Body
+    // Kestrel's default limit for a request body
     private const long maxFileSize = 30000000;
 
     private async Task UploadFile(IBrowserFile file)
