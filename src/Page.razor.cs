@@ -20,10 +20,10 @@ namespace Alnolin.DMS.Components
         [Inject]
         public HttpClient http { get; set; }
 
-    private async Task Delete(MouseEventArgs a)
+    private async Task Delete(MouseEventArgs e)
     {
-        IEnumerable<decimal> o = Sammlung.Relationen.SelectMany(r => r.Dokumente.Where(d => d.Checked).Select(d => d.DetId));
-        await http.PatchAsync("DeleteDocuments", JsonContent.Create(o));
+        IEnumerable<decimal> detIds = Sammlung.Relationen.SelectMany(r => r.Dokumente.Where(d => d.Checked).Select(d => d.DetId));
+        await http.PatchAsync("DeleteDocuments", JsonContent.Create(detIds));
     }
     }
 }

@@ -63,13 +63,13 @@ namespace Alnolin.DMS.Components
         try
         {
             using var stream = file.OpenReadStream(maxFileSize);
-            var e = new Fib4.Shared.FileUploadData()
+            var data = new Fib4.Shared.FileUploadData()
             {
                 Content = new byte[file.Size],
                 Name = file.Name
             };
-            await stream.ReadExactlyAsync(e.Content);               
-            await HandleFileUpload(e);
+            await stream.ReadExactlyAsync(data.Content);
+            await HandleFileUpload(data);
         }
         catch (Exception ex)
         {
